@@ -117,8 +117,9 @@ namespace DatiExpert
 
             GstrAppPath       = Application.StartupPath + "\\";
             GstrLangPath      = Application.StartupPath + "\\Languages\\";
-            GstrImgPath       = Application.StartupPath + @"\img\Default\";
-            GstrWizardPath    = Application.StartupPath + @"\wizards\smile\";
+            //new Bitmap(path) needs the platform's own separator
+            GstrImgPath       = System.IO.Path.Combine(Application.StartupPath, "img", "Default") + System.IO.Path.DirectorySeparatorChar;
+            GstrWizardPath    = System.IO.Path.Combine(Application.StartupPath, "wizards", "smile") + System.IO.Path.DirectorySeparatorChar;
 
             GstrTeachersPath  = Application.StartupPath + @"\data\teachers\";
             GstrUsersPath     = Application.StartupPath + @"\data\users\";

@@ -506,8 +506,9 @@ namespace DatiExpert
             foreach (clsGroup objGroup in MarrGroups)
             {
                 // This is a substring match like the lesson lookup, so the first group whose file
-                // name contains the text is returned.
-                if (objGroup.OnlyFileName.IndexOf(PstrFileName) >= 0)
+                // name contains the text is returned. An empty name, saved for a user without a
+                // group, matches none.
+                if (PstrFileName != "" && objGroup.OnlyFileName.IndexOf(PstrFileName) >= 0)
                 {
                     return objGroup;
                 }

@@ -135,7 +135,7 @@ namespace DatiExpert
                 // rules grants it.
                 blnAccess = false;
 
-                if(objCourse.AccessLevel == clsCourse.enumAccessLevel.Free)
+                if(objCourse.AccessLevel == clsCourse.enumAccessLevel.AllUsers)
                     blnAccess = true;
                 else if(objCourse.AccessLevel == clsCourse.enumAccessLevel.UserLevel)
                 {

@@ -30,6 +30,8 @@ namespace ValnoLia
 
                 //Open the file for writing
                 MfstFile = new StreamWriter(MstrFileName, !PbooDeleteIfExists, System.Text.Encoding.GetEncoding("iso-8859-1"));
+                //Every line ends with CR LF on any platform, as the reader expects
+                MfstFile.NewLine = "\r\n";
             }
 
             if (PbooReadFile)
