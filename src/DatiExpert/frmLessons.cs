@@ -683,6 +683,8 @@ namespace DatiExpert
 
 			// carregar strings conforme a linguagem em uso
 			OperContext.GobjLanguage.LoadWindowResources(this);
+			// os totais do aluno por cima dos textos do arquivo de linguagem
+			UpdateTotalsInScreen();
 
 			// habilitar o button de aulas somente se tiver alguma aula
 			if(lstLessons.Items.Count > 0)

@@ -114,13 +114,17 @@ namespace DatiExpert.Tests
             clsLesson objLesson2 = Ui.Lesson("Aula 2", "jkl", 85, 2);
             clsUser objUser = Ui.User("Maria");
             Ui.Result(objUser, objLesson1, true);
+            clsCourse objCourse = Ui.Course("Curso", clsCourse.enumAccessLevel.AllUsers, objLesson1, objLesson2);
             bool[] abooOpen = new bool[2];
-            string strMessage = null;
+            string strMessage = null, strTotal = null;
+            // another student first, whose totals the window's language file then holds
+            Ui.Modal(() => new frmLessons().ShowLessonWindow(Ui.User("João"), objCourse), f => Ui.Call(f, "cmdClose_Click"));
 
-            Ui.Modal(() => new frmLessons().ShowLessonWindow(objUser, Ui.Course("Curso", clsCourse.enumAccessLevel.AllUsers, objLesson1, objLesson2)), f =>
+            Ui.Modal(() => new frmLessons().ShowLessonWindow(objUser, objCourse), f =>
             {
                 if (!(f is frmLessons))
                     return;
+                strTotal = Ui.Get<TextBox>(f, "txtTotalPercentOk").Text;
                 abooOpen[0] = Ui.Get<Button>(f, "cmdDoLesson").Enabled;
                 Ui.Get<ListBox>(f, "lstLessons").SelectedIndex = 1;
                 abooOpen[1] = Ui.Get<Button>(f, "cmdDoLesson").Enabled;
@@ -128,6 +132,7 @@ namespace DatiExpert.Tests
                 Ui.Call(f, "cmdClose_Click");
             });
 
+            Assert.Equal("80%", strTotal);
             Assert.Equal(new[] { true, false }, abooOpen);
             Assert.StartsWith("Registre-se gratuitamente", strMessage);
         }
