@@ -81,7 +81,8 @@ namespace DatiExpert.Tests
         /// </summary>
         public static void Modal(Action PactShow, Action<Form> PactForm)
         {
-            HashSet<Form> hshSeen = new HashSet<Form>();
+            // only the windows that open from here on
+            HashSet<Form> hshSeen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             Exception objFailure = null;
             DateTime dtmGiveUp = DateTime.Now.AddSeconds(60);
             Timer tmrWatch = new Timer { Interval = 100 };
