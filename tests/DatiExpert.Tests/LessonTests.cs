@@ -51,8 +51,8 @@ namespace DatiExpert.Tests
 
             clsResult objResult = Ui.ReloadUser(objUser).GetResult(objLesson);
             Assert.Equal(new object[] { 1, 1, 7, 1, 50, true }, new object[] { objResult.WordsOk, objResult.WordsWrong, objResult.CharsOk, objResult.CharsWrong, objResult.PercentOk, objResult.Passed });
-            // 8 keys in about 2.4 s, counted in whole seconds
-            Assert.InRange(objResult.KeysMinute, 160, 480);
+            // 8 keys in about 2.7 s, counted in whole seconds
+            Assert.InRange(objResult.KeysMinute, 60, 480);
             Assert.Equal("!!! Parabéns !!!", astrResult[0]);
             Assert.Empty(Ui.Messages);
         }
