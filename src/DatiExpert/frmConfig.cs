@@ -277,6 +277,7 @@ namespace DatiExpert
 			this.chkShowStartUpHelp.TabIndex = 1;
 			this.chkShowStartUpHelp.Text = "Exibir Ajuda ao Iniciar";
 			this.chkShowStartUpHelp.UseVisualStyleBackColor = true;
+			this.chkShowStartUpHelp.CheckedChanged += new System.EventHandler(this.chkWizardEnabled_CheckedChanged);
 			// 
 			// grpKeyboard
 			// 
@@ -1737,7 +1738,7 @@ namespace DatiExpert
 		}
 
 		/// <summary>
-		/// Every general-tab control that has a handler marks the settings as changed by enabling
+		/// Every general-tab control marks the settings as changed by enabling
 		/// Save and Cancel.
 		/// </summary>
 		private void chkWizardEnabled_CheckedChanged(object sender, System.EventArgs e)

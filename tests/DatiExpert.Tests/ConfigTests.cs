@@ -28,6 +28,22 @@ namespace DatiExpert.Tests
         }
 
         [Fact]
+        public void StartupHelpAloneEnablesSaveAndIsSaved()
+        {
+            Ui.Stage();
+            frmConfig f = new frmConfig();
+            f.Show();
+            Button cmdSaveChanges = Ui.Get<Button>(f, "cmdSaveChanges");
+            Assert.False(cmdSaveChanges.Enabled);
+
+            Ui.Get<CheckBox>(f, "chkShowStartUpHelp").Checked = false;
+            Assert.True(cmdSaveChanges.Enabled);
+            Ui.Call(f, "cmdSaveChanges_Click");
+            f.Close();
+            Assert.True(OperContext.GbooDontShowStartupHelp);
+        }
+
+        [Fact]
         public void EditorMakesChangesAndDeletesLessonsAndCourses()
         {
             Ui.Stage();
