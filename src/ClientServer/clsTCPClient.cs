@@ -41,13 +41,15 @@ namespace ClientServer
                 try
                 {
                     localhost = Dns.GetHostEntry(Dns.GetHostName());
-                    localEndpoint = new IPEndPoint(localhost.AddressList[0], 0);
+                    // The socket is IPv4, so the first IPv4 address is taken.
+                    localEndpoint = new IPEndPoint(Array.Find(localhost.AddressList, objAddress => objAddress.AddressFamily == AddressFamily.InterNetwork), 0);
                     so.Bind(localEndpoint);
 
                 }
                 catch (Exception e)
                 {
                     Console.WriteLine("Local Host not found" + e.ToString());
+                    so.Close();
                     return false;
                 }
 
@@ -56,7 +58,7 @@ namespace ClientServer
                 try
                 {
                     hostadd = Dns.GetHostEntry(serverName);
-                    EPhost = new IPEndPoint(hostadd.AddressList[0], PintPort);
+                    EPhost = new IPEndPoint(Array.Find(hostadd.AddressList, objAddress => objAddress.AddressFamily == AddressFamily.InterNetwork), PintPort);
                     
                     so.Connect(EPhost);
                     return true;
@@ -64,6 +66,7 @@ namespace ClientServer
                 catch (Exception e2)
                 {
                     Console.WriteLine("Local Host not found" + e2.ToString());
+                    so.Close();
                     return false;
                 }
 
@@ -103,15 +106,20 @@ namespace ClientServer
             catch (Exception e)
             {
                 Console.WriteLine("Local Host not found" + e.ToString());
+                return RetVal;
             }
 
             Byte[] RecBytes = new Byte[512];
 
             try
             {
-                int bytes = so.Receive(RecBytes);
-                RetVal = System.Text.Encoding.ASCII.GetString(RecBytes);
-                RetVal = RetVal.Substring(0, bytes);
+                // The answer is one line, and it may come in several pieces.
+                int bytes;
+                do
+                {
+                    bytes = so.Receive(RecBytes);
+                    RetVal += System.Text.Encoding.ASCII.GetString(RecBytes, 0, bytes);
+                } while (bytes > 0 && !RetVal.EndsWith("\n"));
                 return RetVal;
 
             }

@@ -233,32 +233,38 @@ namespace DatiExpert
             // The write order must mirror LoadFromFile exactly: name, access level, user level,
             // lesson count and file names, group count and file names, read-only flag.
             ValnoLia.clsFile objFile = new ValnoLia.clsFile(MstrPath + MstrFileName, true, false, true);
-            objFile.WriteLine(MstrName);
-            objFile.WriteLine((int)MenumAccessLevel);
-            objFile.WriteLine(MintUserLevel);
-            objFile.WriteLine(MaryLessons.Count);
-            int inti;
-            for (inti = 0; inti <= MaryLessons.Count - 1; inti++)
+            try
             {
-                clsLesson objLesson = (clsLesson)MaryLessons[inti];
-                if (objLesson != null)
+                objFile.WriteLine(MstrName);
+                objFile.WriteLine((int)MenumAccessLevel);
+                objFile.WriteLine(MintUserLevel);
+                objFile.WriteLine(MaryLessons.Count);
+                int inti;
+                for (inti = 0; inti <= MaryLessons.Count - 1; inti++)
                 {
-                    objFile.WriteLine(objLesson.OnlyFileName);
+                    clsLesson objLesson = (clsLesson)MaryLessons[inti];
+                    if (objLesson != null)
+                    {
+                        objFile.WriteLine(objLesson.OnlyFileName);
+                    }
                 }
-            }
 
-            objFile.WriteLine(MaryGroups.Count);
-            for (inti = 0; inti <= MaryGroups.Count - 1; inti++)
+                objFile.WriteLine(MaryGroups.Count);
+                for (inti = 0; inti <= MaryGroups.Count - 1; inti++)
+                {
+                    clsGroup objGroup = (clsGroup)MaryGroups[inti];
+                    if (objGroup != null)
+                    {
+                        objFile.WriteLine(objGroup.OnlyFileName);
+                    }
+                }
+
+                objFile.WriteLine(MbooReadOnly);
+            }
+            finally
             {
-                clsGroup objGroup = (clsGroup)MaryGroups[inti];
-                if (objGroup != null)
-                {
-                    objFile.WriteLine(objGroup.OnlyFileName);
-                }
+                objFile.CloseFile();
             }
-
-            objFile.WriteLine(MbooReadOnly);
-            objFile.CloseFile();
         }
     }
 
@@ -489,10 +495,8 @@ namespace DatiExpert
         {
             foreach (clsLesson objLesson in MarrLessons)
             {
-                // This is a substring match, not equality: the first lesson whose file name
-                // contains the given text wins. For example, "L1" would match "L12.exp" if that
-                // file comes first.
-                if (objLesson.OnlyFileName.IndexOf(PstrFileName) >= 0)
+                // The whole file name must match, so "L1.exp" never finds "XL1.exp".
+                if (objLesson.OnlyFileName == PstrFileName)
                 {
                     return objLesson;
                 }
@@ -505,10 +509,9 @@ namespace DatiExpert
         {
             foreach (clsGroup objGroup in MarrGroups)
             {
-                // This is a substring match like the lesson lookup, so the first group whose file
-                // name contains the text is returned. An empty name, saved for a user without a
-                // group, matches none.
-                if (PstrFileName != "" && objGroup.OnlyFileName.IndexOf(PstrFileName) >= 0)
+                // The whole file name must match, like the lesson lookup. An empty name, saved for
+                // a user without a group, matches none.
+                if (PstrFileName != "" && objGroup.OnlyFileName == PstrFileName)
                 {
                     return objGroup;
                 }

@@ -87,9 +87,15 @@ namespace DatiExpert
                 MstrFileName = "G" + MstrName.GetHashCode().ToString() + this.GetHashCode().ToString() + ".exp";
             ValnoLia.clsFile objFile;
             objFile = new ValnoLia.clsFile(MstrPath + MstrFileName, true, false, true);
-            objFile.WriteLine(MstrName);
-            objFile.WriteLine(MstrTeacher);
-            objFile.CloseFile();
+            try
+            {
+                objFile.WriteLine(MstrName);
+                objFile.WriteLine(MstrTeacher);
+            }
+            finally
+            {
+                objFile.CloseFile();
+            }
         }
     }
 }

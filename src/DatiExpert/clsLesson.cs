@@ -126,17 +126,21 @@ namespace DatiExpert
             MstrFileName = PstrFileName;
 
             clsFile objCFile = new clsFile(MstrPath + PstrFileName, false, true, false);
-
-            MstrName = objCFile.ReadStrLine();
-            MstrDescri = objCFile.ReadStrLine().Replace('\u0005', '\r').Replace('\u0006', '\n');
-            MstrTextToType = objCFile.ReadStrLine();
-            MtimExpectedTime = DateTime.Parse(objCFile.ReadStrLine());
-            MintPercent = objCFile.ReadIntLine();
-            MimgLessonImage = objCFile.ReadImage(true);
-            MintRepetitions = objCFile.ReadIntLine();
-            MbooReadOnly = objCFile.ReadBooLine();
-            
-            objCFile.CloseFile();
+            try
+            {
+                MstrName = objCFile.ReadStrLine();
+                MstrDescri = objCFile.ReadStrLine().Replace('\u0005', '\r').Replace('\u0006', '\n');
+                MstrTextToType = objCFile.ReadStrLine();
+                MtimExpectedTime = DateTime.Parse(objCFile.ReadStrLine());
+                MintPercent = objCFile.ReadIntLine();
+                MimgLessonImage = objCFile.ReadImage(true);
+                MintRepetitions = objCFile.ReadIntLine();
+                MbooReadOnly = objCFile.ReadBooLine();
+            }
+            finally
+            {
+                objCFile.CloseFile();
+            }
         }
 
         
@@ -151,17 +155,21 @@ namespace DatiExpert
             }
 
             clsFile objCFile = new clsFile(MstrPath + MstrFileName, true, false, true);
-
-            objCFile.WriteLine(MstrName);
-            objCFile.WriteLine(MstrDescri.Replace('\r', '\u0005').Replace('\n', '\u0006'));
-            objCFile.WriteLine(MstrTextToType);
-            objCFile.WriteLine(MtimExpectedTime.ToString());
-            objCFile.WriteLine(MintPercent);
-            objCFile.Write(MimgLessonImage);
-            objCFile.WriteLine(MintRepetitions);
-            objCFile.WriteLine(MbooReadOnly);
-            
-            objCFile.CloseFile();
+            try
+            {
+                objCFile.WriteLine(MstrName);
+                objCFile.WriteLine(MstrDescri.Replace('\r', '\u0005').Replace('\n', '\u0006'));
+                objCFile.WriteLine(MstrTextToType);
+                objCFile.WriteLine(MtimExpectedTime.ToString());
+                objCFile.WriteLine(MintPercent);
+                objCFile.Write(MimgLessonImage);
+                objCFile.WriteLine(MintRepetitions);
+                objCFile.WriteLine(MbooReadOnly);
+            }
+            finally
+            {
+                objCFile.CloseFile();
+            }
         }
         #endregion
     }

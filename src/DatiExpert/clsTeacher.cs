@@ -99,11 +99,17 @@ namespace DatiExpert
                 MstrFileName = "T" + MstrName.GetHashCode().ToString() + this.GetHashCode().ToString() + ".exp";
             }
             clsFile fitcher = new clsFile(MstrPath + MstrFileName, true, false, true);
-            fitcher.WriteLine(MstrName);
-            fitcher.WriteLine(MbooAdmin);
-            fitcher.WriteLine(MstrPass);
-            fitcher.Write(MimgPhoto);
-            fitcher.CloseFile();
+            try
+            {
+                fitcher.WriteLine(MstrName);
+                fitcher.WriteLine(MbooAdmin);
+                fitcher.WriteLine(MstrPass);
+                fitcher.Write(MimgPhoto);
+            }
+            finally
+            {
+                fitcher.CloseFile();
+            }
         }
 
     }

@@ -296,9 +296,9 @@ namespace DatiExpert
             try
             {
                 PobjResult.LessonName = PobjFile.ReadStrLine();
-                PobjResult.StartTime = DateTime.Parse(PobjFile.ReadStrLine());
-                PobjResult.EndTime = DateTime.Parse(PobjFile.ReadStrLine());
-                PobjResult.ElapsedTimeSum = DateTime.Parse(PobjFile.ReadStrLine());
+                PobjResult.StartTime = PobjFile.ReadDateLine();
+                PobjResult.EndTime = PobjFile.ReadDateLine();
+                PobjResult.ElapsedTimeSum = PobjFile.ReadDateLine();
                 PobjResult.WordsOk = PobjFile.ReadIntLine();
                 PobjResult.WordsWrong = PobjFile.ReadIntLine();
                 PobjResult.CharsOk = PobjFile.ReadIntLine();
@@ -337,31 +337,37 @@ namespace DatiExpert
                 MstrFileName = "U" + MstrName.GetHashCode().ToString() + this.GetHashCode().ToString() + ".exp";
             ValnoLia.clsFile objFile;
             objFile = new ValnoLia.clsFile(MstrPath + MstrFileName, true, false, true);
-            objFile.WriteLine(MstrName);
-            objFile.WriteLine(MstrNickName);
-            if (MobjGroup != null)
+            try
             {
-                objFile.WriteLine(MobjGroup.OnlyFileName);
-            }
-            else
-            {
-                objFile.WriteLine("");
-            }
-            objFile.WriteLine(MstrPass);
-            objFile.WriteLine(MstrEmail);
-            objFile.WriteLine(MstrReg);
-            SaveResult(objFile, MobjTotal);
-            objFile.WriteLine(MaryResults.Count);
-            if (MaryResults.Count > 0)
-            {
-                foreach (clsResult objCurrentResult in MaryResults)
+                objFile.WriteLine(MstrName);
+                objFile.WriteLine(MstrNickName);
+                if (MobjGroup != null)
                 {
-                    SaveResult(objFile, objCurrentResult);
+                    objFile.WriteLine(MobjGroup.OnlyFileName);
                 }
+                else
+                {
+                    objFile.WriteLine("");
+                }
+                objFile.WriteLine(MstrPass);
+                objFile.WriteLine(MstrEmail);
+                objFile.WriteLine(MstrReg);
+                SaveResult(objFile, MobjTotal);
+                objFile.WriteLine(MaryResults.Count);
+                if (MaryResults.Count > 0)
+                {
+                    foreach (clsResult objCurrentResult in MaryResults)
+                    {
+                        SaveResult(objFile, objCurrentResult);
+                    }
+                }
+                objFile.Write(MimgPhoto);
+                objFile.WriteLine(MbooDontShowDonation);
             }
-            objFile.Write(MimgPhoto);
-            objFile.WriteLine(MbooDontShowDonation);
-            objFile.CloseFile();
+            finally
+            {
+                objFile.CloseFile();
+            }
         }
     }
 }

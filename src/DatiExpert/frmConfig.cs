@@ -1236,7 +1236,7 @@ namespace DatiExpert
 			cmdClose.Enabled = !PbooEnabled;
 
 			txtCourseName.Enabled = PbooEnabled;
-			txtCourseUsersLevel.Enabled = PbooEnabled;
+			txtCourseUsersLevel.Enabled = PbooEnabled & optCourseLevel.Checked;
 			optCourseAllUsers.Enabled = PbooEnabled;
 			optCourseLevel.Enabled = PbooEnabled;
 			optCourseByGroups.Enabled = PbooEnabled;
@@ -1363,6 +1363,9 @@ namespace DatiExpert
 			MSUB_ClearAllFields();
 			if (lstItems.Items.Count > 0)
 			{
+				// Through -1, so that the selection changes and the cleared fields are filled again
+				// even when the first item was the one selected.
+				lstItems.SelectedIndex = -1;
 				lstItems.SelectedIndex = 0;
 				lstItems.Focus();
 			}
@@ -1404,7 +1407,11 @@ namespace DatiExpert
 			// Only a 96×128 thumbnail is kept, and it becomes LessonImage on Save. The picture box
 			// stretches it to 164×137.
 			if (dlgOpenPhoto.ShowDialog() == DialogResult.OK)
-				pctLessonImage.Image = (new Bitmap(dlgOpenPhoto.FileName)).GetThumbnailImage(96, 128, null, new IntPtr(0));
+			{
+				using (Bitmap objPhoto = new Bitmap(dlgOpenPhoto.FileName))
+					pctLessonImage.Image = objPhoto.GetThumbnailImage(96, 128, null, new IntPtr(0));
+				cmdLessonClearImage.Enabled = true;
+			}
 		}
 
 		private void cmdSave_Click(object sender, System.EventArgs e)
@@ -1506,6 +1513,15 @@ namespace DatiExpert
                         txtRepetition.Focus();
                         return;
                     }
+
+					// The mask lets minutes and seconds above 59 through.
+					DateTime dtmExpectedTime;
+					if (!DateTime.TryParse(txtLessonExpectedTime.Text, out dtmExpectedTime))
+					{
+						OperContext.ShowMsg("MustValidValue", "Você deve digitar um valor válido!");
+						txtLessonExpectedTime.Focus();
+						return;
+					}
                     
                     
                     if (lstItems.SelectedIndex != -1)
@@ -1519,7 +1535,7 @@ namespace DatiExpert
 					// The parsed value carries the current date, but only its TimeOfDay is read
 					// back when the lesson is shown. For example, "00:01:00" stands for one
 					// minute.
-					objLesson.ExpectedTime = DateTime.Parse(txtLessonExpectedTime.Text);
+					objLesson.ExpectedTime = dtmExpectedTime;
 					objLesson.Percent = int.Parse(txtLessonMinDone.Text);
 					objLesson.LessonImage = pctLessonImage.Image;
 					objLesson.Repetitions = int.Parse(txtRepetition.Text);
@@ -1666,7 +1682,7 @@ namespace DatiExpert
 		}
 
 		/// <summary>
-		/// Only the level option makes the level box editable.
+		/// Only the level option makes the level box editable, and only while editing.
 		/// </summary>
 		private void optCourseAllUsers_CheckedChanged(object sender, System.EventArgs e)
 		{
@@ -1675,7 +1691,7 @@ namespace DatiExpert
 
 		private void optCourseLevel_CheckedChanged(object sender, System.EventArgs e)
 		{
-			txtCourseUsersLevel.Enabled = true;
+			txtCourseUsersLevel.Enabled = optCourseLevel.Checked & cmdSave.Enabled;
 		}
 
 		private void optCourseByGroups_CheckedChanged(object sender, System.EventArgs e)

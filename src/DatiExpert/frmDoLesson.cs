@@ -91,12 +91,14 @@ namespace DatiExpert
             int Lint_Random;
 
 
-            if (OperContext.GbooWizardEnabled)
+            // The sounds exist only when an assistant was found as the lesson opened.
+            if (OperContext.GbooWizardEnabled && MobjSndGo_01 != null)
             {
                 Lint_Tick = GetTickCount();
                 // Go, No and Ok are dropped if a sound started less than 2000 ms ago, so fast
-                // repetitions don't overlap. Bad and Well always play.
-                if (Lint_Tick > MintLastPlaySnd + 2000 || 
+                // repetitions don't overlap. Bad and Well always play. The unsigned difference
+                // stays right when the tick count passes int.MaxValue and wraps.
+                if ((uint)(Lint_Tick - MintLastPlaySnd) > 2000 || 
                     PenumType == enumSoundType.enumBad ||
                     PenumType == enumSoundType.enumWell)
                 {
@@ -319,7 +321,8 @@ namespace DatiExpert
             {
                 MobjResult.EndTime = DateTime.Now;
 
-                if (MobjResult.ElapsedTime.Ticks > 0)
+                // Under one whole second the elapsed time below is zero.
+                if (MobjResult.ElapsedTime.TimeOfDay.Ticks >= TimeSpan.TicksPerSecond)
                 {
                     // One minute measured from DateTime's zero point, so its Ticks equal 60
                     // seconds of ticks.

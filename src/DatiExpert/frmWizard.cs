@@ -25,6 +25,14 @@ namespace DatiExpert
 				{
 					components.Dispose();
 				}
+				if (MbitImage != null)
+				{
+					MbitImage.Dispose();
+				}
+				if (MimgAttr != null)
+				{
+					MimgAttr.Dispose();
+				}
 			}
 			base.Dispose( disposing );
 		}

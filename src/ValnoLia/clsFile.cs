@@ -233,6 +233,17 @@ namespace ValnoLia
             return float.Parse(MFUNC_strReadLine());
         }
 
+        /// <summary>
+        /// Read line then convert to date; like the numbers, a line that doesn't parse gives the
+        /// default value and the next read starts at the next line
+        /// </summary>
+        public DateTime ReadDateLine()
+        {
+            DateTime dtmOut;
+            DateTime.TryParse(MFUNC_strReadLine(), out dtmOut);
+            return dtmOut;
+        }
+
         #endregion
 
         #region "Readings binarys"

@@ -37,7 +37,7 @@ namespace ValnoLia
                     index = strRead.IndexOf("|");
                     if (index > 0)
                     {
-                        MhtbResources.Add(strRead.Substring(0, index), strRead.Substring(index + 1));
+                        MhtbResources[strRead.Substring(0, index)] = strRead.Substring(index + 1);
                     }
                     strRead = objFile.ReadStrLine();
                 }
@@ -66,7 +66,7 @@ namespace ValnoLia
                         index = strRead.IndexOf("|");
                         if (index > 0)
                         {
-                            hashTmp.Add(strRead.Substring(0, index), strRead.Substring(index + 1));
+                            hashTmp[strRead.Substring(0, index)] = strRead.Substring(index + 1);
                         }
                     }
                     strRead = objFile.ReadStrLine();                    

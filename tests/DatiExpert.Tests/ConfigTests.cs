@@ -56,20 +56,28 @@ namespace DatiExpert.Tests
             TabControl tabEditorOption = Ui.Get<TabControl>(f, "tabEditorOption");
             tabEditorOption.SelectedIndex = 1;
 
-            // a lesson: an empty name is refused, then it is made and changed
+            // a lesson: an empty name and a time past 59 minutes are refused, then it is made and
+            // changed; a cancelled edit shows it again
             Ui.Call(f, "cmdNew_Click");
             Ui.Modal(() => Ui.Call(f, "cmdSave_Click"), _ => { });
             Assert.Empty(OperContext.GobjData.Lessons);
             Ui.Get<TextBox>(f, "txtLessonName").Text = "Aula 1";
             Ui.Get<TextBox>(f, "txtLessonTextToType").Text = "asdf";
-            Ui.Get<MaskedTextBox>(f, "txtLessonExpectedTime").Text = "00:02:30";
+            Ui.Get<MaskedTextBox>(f, "txtLessonExpectedTime").Text = "00:75:00";
             Ui.Get<TextBox>(f, "txtLessonMinDone").Text = "90";
             Ui.Get<TextBox>(f, "txtRepetition").Text = "3";
+            Ui.Modal(() => Ui.Call(f, "cmdSave_Click"), _ => { });
+            Assert.Empty(OperContext.GobjData.Lessons);
+            Ui.Get<MaskedTextBox>(f, "txtLessonExpectedTime").Text = "00:02:30";
             Ui.Call(f, "cmdSave_Click");
             Ui.Get<ListBox>(f, "lstItems").SelectedIndex = 0;
             Ui.Call(f, "cmdEdit_Click");
             Ui.Get<TextBox>(f, "txtLessonName").Text = "Aula Um";
             Ui.Call(f, "cmdSave_Click");
+            Ui.Get<ListBox>(f, "lstItems").SelectedIndex = 0;
+            Ui.Call(f, "cmdEdit_Click");
+            Ui.Call(f, "cmdCancel_Click");
+            Assert.Equal("Aula Um", Ui.Get<TextBox>(f, "txtLessonName").Text);
 
             // a course of that lesson and the group, whose level must be a number
             tabEditorOption.SelectedIndex = 0;
@@ -86,9 +94,10 @@ namespace DatiExpert.Tests
             Ui.Get<TextBox>(f, "txtCourseUsersLevel").Text = "2";
             Ui.Call(f, "cmdSave_Click");
 
-            Assert.Equal(2, Ui.Messages.Count);
+            Assert.Equal(3, Ui.Messages.Count);
             Assert.Contains("nome da aula", Ui.Messages[0]);
             Assert.Contains("valor válido", Ui.Messages[1]);
+            Assert.Contains("valor válido", Ui.Messages[2]);
             clsDataManager objData = Ui.Reload();
             clsLesson objLesson = (clsLesson)objData.Lessons[0];
             Assert.Equal(new object[] { "Aula Um", "asdf", "00:02:30", 90, 3 },

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -68,6 +69,12 @@ namespace DatiExpert.Tests
 
             Assert.False(Ui.ReloadUser(objUser).GetResult(objLesson).Passed);
             Assert.Equal(new[] { "!!! Treine Mais !!!", "A porcentagem de acerto está abaixo do esperado." }, astrResult);
+
+            // the assistant on, but no assistant's folder: the lesson runs without its sounds
+            Directory.Delete(Path.Combine(Ui.Stage("True\n0\nTrue\nSmile\nPortuguese\n"), "data", "wizards", "smile"), true);
+            OperContext.GobjWizard = Ui.Reload().GetWizardByName(OperContext.GstrWizardName);
+            objLesson = Ui.Lesson("Aula 1", "asdf", 85, 2);
+            Assert.Equal("!!! Treine Mais !!!", TakeLesson(Ui.User("Maria"), Ui.Course("Curso", clsCourse.enumAccessLevel.AllUsers, objLesson))[0]);
         }
 
         [Fact]

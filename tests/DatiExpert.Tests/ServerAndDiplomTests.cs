@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -57,6 +58,21 @@ namespace DatiExpert.Tests
 
             Assert.Empty(Send(objUser, objCourse, FreePort()));
             Assert.Contains("conectar ao servidor", Ui.Messages.Single());
+
+            // an answer that comes in two pieces is read whole
+            TcpListener objListener = new TcpListener(IPAddress.Loopback, 0);
+            objListener.Start();
+            new Thread(() =>
+            {
+                Socket objSocket = objListener.AcceptSocket();
+                while (objSocket.Receive(new byte[4096]) > 0)
+                {
+                    objSocket.Send(Encoding.ASCII.GetBytes("OK"));
+                    Thread.Sleep(300);
+                    objSocket.Send(Encoding.ASCII.GetBytes(" 1\r\n"));
+                }
+            }) { IsBackground = true }.Start();
+            Assert.Equal(new[] { "Aula 1: OK 1", "Aula 2: OK 1" }, Send(objUser, objCourse, ((IPEndPoint)objListener.LocalEndpoint).Port));
         }
 
         static bool Listening(int PintPort)
