@@ -93,14 +93,14 @@ namespace ClientServer
         /// <summary>
         /// Invia una stringa di comando ad un server.
         /// </summary>
-        /// <param name="whatEver">Stringa codificata di comando per il server.</param>
-        public string Send(string whatEver)
+        /// <param name="PstrCommand">Stringa codificata di comando per il server.</param>
+        public string Send(string PstrCommand)
         {
             string RetVal = "";
             try
             {
                 byte[] Buffer;
-                Buffer = System.Text.Encoding.ASCII.GetBytes(whatEver.ToCharArray());
+                Buffer = System.Text.Encoding.ASCII.GetBytes(PstrCommand.ToCharArray());
                 so.Send(Buffer);
             }
             catch (Exception e)

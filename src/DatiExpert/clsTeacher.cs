@@ -84,12 +84,12 @@ namespace DatiExpert
         public void LoadFromFile(string PstrFileName)
         {
             MstrFileName = PstrFileName;
-            clsFile fitcher = new clsFile(MstrPath + PstrFileName, false, true, false);
-            MstrName = fitcher.ReadStrLine();
-            MbooAdmin = fitcher.ReadBooLine();
-            MstrPass = fitcher.ReadStrLine();
-            MimgPhoto = fitcher.ReadImage(true);
-            fitcher.CloseFile();
+            clsFile objFile = new clsFile(MstrPath + PstrFileName, false, true, false);
+            MstrName = objFile.ReadStrLine();
+            MbooAdmin = objFile.ReadBooLine();
+            MstrPass = objFile.ReadStrLine();
+            MimgPhoto = objFile.ReadImage(true);
+            objFile.CloseFile();
         }
 
         public void Save()
@@ -98,17 +98,17 @@ namespace DatiExpert
             {
                 MstrFileName = "T" + MstrName.GetHashCode().ToString() + this.GetHashCode().ToString() + ".exp";
             }
-            clsFile fitcher = new clsFile(MstrPath + MstrFileName, true, false, true);
+            clsFile objFile = new clsFile(MstrPath + MstrFileName, true, false, true);
             try
             {
-                fitcher.WriteLine(MstrName);
-                fitcher.WriteLine(MbooAdmin);
-                fitcher.WriteLine(MstrPass);
-                fitcher.Write(MimgPhoto);
+                objFile.WriteLine(MstrName);
+                objFile.WriteLine(MbooAdmin);
+                objFile.WriteLine(MstrPass);
+                objFile.Write(MimgPhoto);
             }
             finally
             {
-                fitcher.CloseFile();
+                objFile.CloseFile();
             }
         }
 

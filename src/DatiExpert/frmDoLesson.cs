@@ -326,17 +326,17 @@ namespace DatiExpert
                 {
                     // One minute measured from DateTime's zero point, so its Ticks equal 60
                     // seconds of ticks.
-                    DateTime Ldt_MinPerTicks = new DateTime(1, 1, 1, 0, 1, 0);
-                    Ldt_MinPerTicks.AddMinutes(1);
+                    DateTime Ldt_OneMinute = new DateTime(1, 1, 1, 0, 1, 0);
+                    Ldt_OneMinute.AddMinutes(1);
                     // Elapsed time is rebuilt from whole hours, minutes and seconds, so
                     // milliseconds are dropped.
-                    DateTime Ldt_TimePerTicks = new DateTime(1, 1, 1, MobjResult.ElapsedTime.Hour, MobjResult.ElapsedTime.Minute, MobjResult.ElapsedTime.Second);
+                    DateTime Ldt_ElapsedTime = new DateTime(1, 1, 1, MobjResult.ElapsedTime.Hour, MobjResult.ElapsedTime.Minute, MobjResult.ElapsedTime.Second);
 
-                    float Lflo_KeysPerElapsTicks = (float)MobjResult.CharsOk + (float)MobjResult.CharsWrong;
+                    float Lflo_Keys = (float)MobjResult.CharsOk + (float)MobjResult.CharsWrong;
                     // Elapsed time in minutes, e.g. 90 s / 60 s = 1.5; 90 keys / 1.5 = 60 keys per
                     // minute. Right and wrong keys both count.
-                    double Ldbl_MultiplierOfTicks = (double)((double)Ldt_TimePerTicks.Ticks / (double)Ldt_MinPerTicks.Ticks);
-                    MobjResult.KeysMinute = (int)(Lflo_KeysPerElapsTicks / Ldbl_MultiplierOfTicks);
+                    double Ldbl_ElapsedMinutes = (double)((double)Ldt_ElapsedTime.Ticks / (double)Ldt_OneMinute.Ticks);
+                    MobjResult.KeysMinute = (int)(Lflo_Keys / Ldbl_ElapsedMinutes);
                 }
                 else
                     MobjResult.KeysMinute = 0;

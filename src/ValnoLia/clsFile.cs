@@ -320,10 +320,10 @@ namespace ValnoLia
                 MemoryStream msBuffer = new MemoryStream();
                 for (int i = 0; i < intLengthData; i++)
                 {
-                    byte sngByte = ReadByte();
+                    byte bytRead = ReadByte();
                     if (PbooLoadImage)
                     {
-                        msBuffer.WriteByte(sngByte);
+                        msBuffer.WriteByte(bytRead);
                     }
                 }
                 if (PbooLoadImage)
