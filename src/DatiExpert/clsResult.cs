@@ -61,7 +61,7 @@ namespace DatiExpert
                 }
                 catch
                 {
-                    return new System.DateTime(0);
+                    return System.DateTime.MinValue;
                 }
             }
         }

@@ -1409,7 +1409,7 @@ namespace DatiExpert
 			if (dlgOpenPhoto.ShowDialog() == DialogResult.OK)
 			{
 				using (Bitmap objPhoto = new Bitmap(dlgOpenPhoto.FileName))
-					pctLessonImage.Image = objPhoto.GetThumbnailImage(96, 128, null, new IntPtr(0));
+					pctLessonImage.Image = objPhoto.GetThumbnailImage(96, 128, null, IntPtr.Zero);
 				cmdLessonClearImage.Enabled = true;
 			}
 		}

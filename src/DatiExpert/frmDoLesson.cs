@@ -332,10 +332,10 @@ namespace DatiExpert
                     // milliseconds are dropped.
                     DateTime Ldt_ElapsedTime = new DateTime(1, 1, 1, MobjResult.ElapsedTime.Hour, MobjResult.ElapsedTime.Minute, MobjResult.ElapsedTime.Second);
 
-                    float Lflo_Keys = (float)MobjResult.CharsOk + (float)MobjResult.CharsWrong;
+                    float Lflo_Keys = (float)MobjResult.CharsOk + MobjResult.CharsWrong;
                     // Elapsed time in minutes, e.g. 90 s / 60 s = 1.5; 90 keys / 1.5 = 60 keys per
                     // minute. Right and wrong keys both count.
-                    double Ldbl_ElapsedMinutes = (double)((double)Ldt_ElapsedTime.Ticks / (double)Ldt_OneMinute.Ticks);
+                    double Ldbl_ElapsedMinutes = (double)Ldt_ElapsedTime.Ticks / Ldt_OneMinute.Ticks;
                     MobjResult.KeysMinute = (int)(Lflo_Keys / Ldbl_ElapsedMinutes);
                 }
                 else

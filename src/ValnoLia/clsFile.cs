@@ -219,12 +219,12 @@ namespace ValnoLia
                 }
                 catch
                 {
-                    return (long)0;
+                    return 0;
                 }
             }
             else
             {
-                return (long)0;
+                return 0;
             }
         }
 
